@@ -17,7 +17,7 @@ namespace AddFile
                 //Obtenemos un objeto de tipo folder a partir de la coleccion Folders.
 				SPFolder oFolder = oWeb.Folders["Nueva Bilioteca"];
 				//Leemos el contenido de  un fichero de texto en un array de bytes.
-				FileStream objOFStream = new FileStream("c:\\FicheroPlano.txt", FileMode.Open);
+				using FileStream objOFStream = new FileStream("c:\\FicheroPlano.txt", FileMode.Open);
 				// The buffer is sized to the whole file, so Files.Add receives the complete file
 				// contents in one array.
 				byte[] fileAsBytes = new Byte[objOFStream.Length];
@@ -27,13 +27,13 @@ namespace AddFile
 				oFolder.Files.Add("FicheroPlano.txt", fileAsBytes);
 
 				//Leemos el contenido de  un fichero de Word en un array de bytes.
-				FileStream wordFileStream = new FileStream("c:\\FicheroWord.doc", FileMode.Open);
+				using FileStream wordFileStream = new FileStream("c:\\FicheroWord.doc", FileMode.Open);
 				byte[] wordAsBytes = new Byte[wordFileStream.Length];
 				wordFileStream.Read(wordAsBytes, 0, (int)wordFileStream.Length);
 				//Añadimos el fichero a la BBDD a través de un objeto SPFolder y el metodo Files.Add.
 				oFolder.Files.Add("FicheroWord.doc", wordAsBytes);
 
-				// The streams are closed only after both uploads succeed. The SPWeb is closed
+				// The using declarations also close the streams when a step throws. The SPWeb is closed
 				// before its parent SPSite.
 				objOFStream.Close();
 				wordFileStream.Close();
